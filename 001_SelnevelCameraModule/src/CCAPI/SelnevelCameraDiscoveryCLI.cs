@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using selnevel.sop.ip.camera;
 
@@ -17,6 +18,37 @@ namespace Selnevel.CameraModule.CCAPI
 		public unsafe SelnevelCameraDiscoveryCLI()
 		{
 			selnevelCameraDiscovery = CreateDiscoveryInterface();
+		}
+
+		private unsafe SelnevelCameraDiscoveryInterface* CreateDiscoveryInterface()
+		{
+			return SelnevelCameraDiscoveryInterface.Create();
+		}
+
+		private unsafe void ReleaseDiscovery()
+		{
+			if (selnevelCameraDiscovery != null)
+			{
+				SelnevelCameraDiscoveryInterface.Release(selnevelCameraDiscovery);
+				selnevelCameraDiscovery = null;
+			}
+		}
+
+		/// <summary>
+		/// Sets the subnet (this machine's address and mask) that GetDeviceList searches.
+		/// </summary>
+		public unsafe uint SetDiscoveryInfo(string ipAddress, string subnetMask, int timeout)
+		{
+			return selnevelCameraDiscovery->SetDiscoveryInfo(ipAddress, subnetMask, timeout);
+		}
+
+		/// <summary>
+		/// Adds one dictionary a camera found, keyed ipAddress, port, macAddress, manufacturer,
+		/// modelName, serialNumber, devicenickName, targetId and deviceUsbId.
+		/// </summary>
+		public unsafe uint GetDeviceList(List<Dictionary<string, string>> deviceList)
+		{
+			return selnevelCameraDiscovery->GetDeviceList(deviceList);
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Runtime.InteropServices;
 using selnevel.sop.ip.camera;
 
@@ -74,6 +75,122 @@ namespace Selnevel.CameraModule.CCAPI
 				stateEventHandler(StateEvent);
 			}
 			return 0;
+		}
+
+		private unsafe SelnevelDigitalCameraInterface* CreateCameraInterface()
+		{
+			return SelnevelDigitalCameraInterface.Create();
+		}
+
+		/// <summary>
+		/// Releases the camera interface; the module cannot be used after it.
+		/// </summary>
+		private unsafe void Terminate()
+		{
+			if (selnevelCamera != null) {
+				SelnevelDigitalCameraInterface.Release(selnevelCamera);
+				selnevelCamera = null;
+			}
+		}
+
+		/// <summary>
+		/// Turns one live-view frame into a Bitmap for the subscriber, if one is set.
+		/// </summary>
+		private unsafe uint LiveviewCallBackFunc(sbyte* data, ulong size)
+		{
+			if (liveviewCallBack != null) {
+				using (UnmanagedMemoryStream stream = new UnmanagedMemoryStream((byte*)data, (long)size)) {
+					liveviewCallBack(new Bitmap(stream));
+				}
+			}
+			return 0;
+		}
+
+		public unsafe uint SetPropertyChangeNotificationCallback(CCAPIPropertyEventHandler handler)
+		{
+			propertyEventHandler = handler;
+			return selnevelCamera->SetPropertyChangeNotificationCallback(Marshal.GetFunctionPointerForDelegate(propertyEventHandlercpp));
+		}
+
+		public unsafe uint SetCameraStateChangeNotificationCallback(CCAPIStateEventHandler handler)
+		{
+			stateEventHandler = handler;
+			return selnevelCamera->SetCameraStateChangeNotificationCallback(Marshal.GetFunctionPointerForDelegate(stateEventHandlercpp));
+		}
+
+		public unsafe uint SetConnectInfo(string ipAddress, ushort port, string id, string password)
+		{
+			return selnevelCamera->SetConnectInfo(ipAddress, port, id, password);
+		}
+
+		public unsafe uint Connect()
+		{
+			return selnevelCamera->Connect();
+		}
+
+		public unsafe uint Disconnect()
+		{
+			return selnevelCamera->Disconnect();
+		}
+
+		public unsafe uint GetProperty(uint propertyID, ref string value)
+		{
+			return selnevelCamera->GetProperty(propertyID, out value);
+		}
+
+		public unsafe uint GetProperty(uint propertyID, ref int value)
+		{
+			return selnevelCamera->GetProperty(propertyID, out value);
+		}
+
+		public unsafe uint SetProperty(uint propertyID, string value)
+		{
+			return selnevelCamera->SetProperty(propertyID, value);
+		}
+
+		public unsafe uint GetPropertyAbility(uint propertyID, List<string> ability)
+		{
+			return selnevelCamera->GetPropertyAbility(propertyID, ability);
+		}
+
+		public unsafe uint SetLiveviewWebCamMMFShareParameter(string size, string display, bool sync)
+		{
+			return selnevelCamera->SetLiveviewWebCamMMFShareParameter(size, display, sync);
+		}
+
+		public unsafe uint StartLiveviewWebCamMMFShare()
+		{
+			return selnevelCamera->StartLiveviewWebCamMMFShare();
+		}
+
+		public unsafe uint StopLiveviewWebCamMMFShare()
+		{
+			return selnevelCamera->StopLiveviewWebCamMMFShare();
+		}
+
+		public unsafe uint SetApplicationGUID(string guid, bool sync)
+		{
+			return selnevelCamera->SetApplicationGUID(guid, sync);
+		}
+
+		public unsafe uint PanTilt(string axis, int value, int speed, bool sync)
+		{
+			return selnevelCamera->PanTilt(axis, value, speed, sync);
+		}
+
+		public unsafe uint PanTilt(int pan, int panSpeed, int tilt, int tiltSpeed, bool sync)
+		{
+			return selnevelCamera->PanTilt(pan, panSpeed, tilt, tiltSpeed, sync);
+		}
+
+		public unsafe uint SwitchZoomLeverState(string state, bool sync)
+		{
+			return selnevelCamera->SwitchZoomLeverState(state, sync);
+		}
+
+		public unsafe uint SetAutomaticShootingState(string shootingState, string trackingState, bool sync)
+		{
+			return selnevelCamera->SetAutomaticShootingState(shootingState, trackingState, sync);
 		}
 
 		/// <summary>
