@@ -174,7 +174,7 @@ public class CameraListForm : Form
 		if (isConnectingCamera)
 		{
 			cameraListComponent[cameraIndex].updateCameraConnectingUI();
-			cameraListComponent[cameraIndex].setCameraConnectionCheckd(flag: true);
+			cameraListComponent[cameraIndex].setCameraConnectionCheckd(isCheckd: true);
 		}
 		cameraListPanel.Controls.Add(cameraListComponent[cameraIndex]);
 	}

@@ -101,22 +101,28 @@ namespace CameraCommunicationUtility.Logic
             }
             finally
             {
-                // Close stream
-                if (inputFile != null)
+                // Close stream; the output file is closed even when damaged data fails on the final block
+                try
                 {
-                    inputFile.Close();
+                    if (inputFile != null)
+                    {
+                        inputFile.Close();
+                    }
+                    if (cryptoStream != null)
+                    {
+                        cryptoStream.Close();
+                    }
                 }
-                if (cryptoStream != null)
+                finally
                 {
-                    cryptoStream.Close();
-                }
-                if (decrypt != null)
-                {
-                    decrypt.Dispose();
-                }
-                if (outputFile != null)
-                {
-                    outputFile.Close();
+                    if (decrypt != null)
+                    {
+                        decrypt.Dispose();
+                    }
+                    if (outputFile != null)
+                    {
+                        outputFile.Close();
+                    }
                 }
             }
         }
