@@ -33,7 +33,7 @@ namespace selnevel.sop.ip.camera
 			public int delay = 1000;
 			public int generation;
 			public bool connected;
-			public IntPtr propertyCallback, stateCallback;
+			public Delegate propertyCallback, stateCallback;
 		}
 
 		private static readonly Dictionary<int, Session> sessions = new Dictionary<int, Session>();
@@ -68,13 +68,13 @@ namespace selnevel.sop.ip.camera
 
 		public uint SetPropertyChangeNotificationCallback(IntPtr callback)
 		{
-			session.propertyCallback = callback;
+			session.propertyCallback = toDelegate(callback);
 			return ERR_OK;
 		}
 
 		public uint SetCameraStateChangeNotificationCallback(IntPtr callback)
 		{
-			session.stateCallback = callback;
+			session.stateCallback = toDelegate(callback);
 			return ERR_OK;
 		}
 
@@ -245,12 +245,15 @@ namespace selnevel.sop.ip.camera
 			return "0x" + propertyId.ToString("X8");
 		}
 
-		private static void fire(IntPtr callback, uint id)
+		/// <summary>Held by the session, the callback stays callable until the interface is released.</summary>
+		private static Delegate toDelegate(IntPtr callback)
 		{
-			if (callback != IntPtr.Zero)
-			{
-				Marshal.GetDelegateForFunctionPointer(callback, typeof(EventCallback)).DynamicInvoke(id);
-			}
+			return callback == IntPtr.Zero ? null : Marshal.GetDelegateForFunctionPointer(callback, typeof(EventCallback));
+		}
+
+		private static void fire(Delegate callback, uint id)
+		{
+			callback?.DynamicInvoke(id);
 		}
 
 		/// <summary>The camera's side of a connection, until the generation changes.</summary>
