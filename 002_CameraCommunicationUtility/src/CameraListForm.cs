@@ -262,6 +262,10 @@ public class CameraListForm : Form
 
 	protected override void Dispose(bool disposing)
 	{
+		if (disposing && cameraSearchAndUIUpdateTimer != null)
+		{
+			cameraSearchAndUIUpdateTimer.Dispose();
+		}
 		if (disposing && components != null)
 		{
 			components.Dispose();

@@ -83,7 +83,7 @@ namespace CameraCommunicationUtility.Tests
             }
             Assert.True(DeviceFileFixture.waitFor(() => events.Contains("connected " + camera.uuid)));
             // The camera is saved right after the event, on the camera's thread: the settings file
-            // (one temporary file for every read) is not read from here before that.
+            // is not read from here before that.
             Thread.Sleep(500);
             return camera;
         }
@@ -102,6 +102,7 @@ namespace CameraCommunicationUtility.Tests
         [Fact]
         public void theListShowsARowForEachSupportedCamera()
         {
+            CameraInfo camera = connect(0, "camera1");
             CameraListForm form = null;
             Thread ui = new Thread(() => Application.Run(form = new CameraListForm()));
             ui.SetApartmentState(ApartmentState.STA);
@@ -110,8 +111,19 @@ namespace CameraCommunicationUtility.Tests
             Assert.True(DeviceFileFixture.waitFor(() => form != null && form.IsHandleCreated && rows().Length == 2));
             Assert.Equal(discover().Select(camera => "CameraListComponent" + camera.uuid), rows());
             Assert.Equal(text("CameraList_CameraDiscoverdExplanation"), form.Invoke(new Func<string>(() => control<Label>(form, "explanationLabel").Text)));
-            form.Invoke(new Action(form.Close));
-            ui.Join();
+
+            // A battery change comes on the camera's thread, not the rows' own.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                manager.callbackChangeBatteryLevel(camera.uuid, Constants.BATTERY_HALF);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+                form.Invoke(new Action(form.Close));
+                ui.Join();
+            }
         }
 
         [Fact]
@@ -180,6 +192,28 @@ namespace CameraCommunicationUtility.Tests
         }
 
         [Fact]
+        public void aSecondConnectWhileTheLockIsHeldIsRefused()
+        {
+            bool second = true;
+            using (ManualResetEvent taken = new ManualResetEvent(false), done = new ManualResetEvent(false))
+            {
+                Thread first = new Thread(() => { manager.acquireCameraConnectLock(); taken.Set(); done.WaitOne(); manager.releaseCameraConnectLock(); });
+                first.Start();
+                taken.WaitOne();
+                try
+                {
+                    second = manager.acquireCameraConnectLock();
+                }
+                finally
+                {
+                    done.Set();
+                    first.Join();
+                }
+            }
+            Assert.False(second);
+        }
+
+        [Fact]
         public void wrongCredentialsFailAndTheTryIsCleared()
         {
             CameraInfo camera = discover()[0];
@@ -207,7 +241,7 @@ namespace CameraCommunicationUtility.Tests
             cameras.change(all => all[1]["targetId"] = "uuid:" + Constants.DEFAULT_TARGET_ID);
             CameraInfo first = connect(0, "camera1");
             manager.updateCameraStatus(CameraStatus.ChangeProcessing);
-            manager.disconnectCamera(discover()[1].uuid);
+            manager.disconnectCamera(first.uuid);
             Assert.True(DeviceFileFixture.waitFor(() => events.Contains("disconnected " + first.uuid)));
             Assert.Equal(CameraStatus.ChangeProcessing, manager.getCameraStatus());
             CameraInfo second = connect(1, "camera2");

@@ -405,8 +405,13 @@ namespace CameraCommunicationUtility.Logic
         /// <returns>If the lock could be acquired.</returns>
         public bool acquireCameraConnectLock()
         {
-            System.Threading.Monitor.TryEnter(cameraConnectLock, 0, ref lockTaken);
-            return lockTaken;
+            bool taken = false;
+            System.Threading.Monitor.TryEnter(cameraConnectLock, 0, ref taken);
+            if (taken)
+            {
+                lockTaken = true;
+            }
+            return taken;
         }
 
         /// <summary>Release the camera connect lock.</summary>

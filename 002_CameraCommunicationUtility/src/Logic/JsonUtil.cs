@@ -31,7 +31,7 @@ namespace CameraCommunicationUtility.Logic
         public static ApplicationSetting readSettingJson()
         {
             string settingJsonFilePath;
-            string temporarySettingJsonFilePath = FileUtil.getTemporaryFolder() + Constants.TEMPORARY_SETTING_FILE_NAME;
+            string temporarySettingJsonFilePath = FileUtil.createTemporaryFile();
 
             //Decrypt the application setting file anf store it in a temporary file.
             settingJsonFilePath = getSettingJsonFilePath();

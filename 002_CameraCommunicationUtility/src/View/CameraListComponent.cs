@@ -261,6 +261,12 @@ namespace CameraCommunicationUtility.View
         // カメラバッテリー変更イベントリスナ
         private void delegateUpdateBatteryLevelIcon(CameraBatteryLevel batteryLevel)
         {
+            // The manager raises the change on the camera's thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(() => delegateUpdateBatteryLevelIcon(batteryLevel)));
+                return;
+            }
             // ChargeComplete reuses the full icon. Unlisted levels keep whatever image is already
             // shown.
             switch(batteryLevel)
@@ -320,7 +326,7 @@ namespace CameraCommunicationUtility.View
                         // ChangeProcessing is set before disconnecting so delegateCameraDisconnect
                         // leaves the status alone while the new camera is authenticated.
                         instance.updateCameraStatus(CameraStatus.ChangeProcessing);
-                        instance.disconnectCamera(cameraInfo.uuid);
+                        instance.disconnectCamera(cameraItem.cameraInfo.uuid);
                         showAuthenticationDialog();
                     }
                     else if (result == DialogResult.Cancel)
