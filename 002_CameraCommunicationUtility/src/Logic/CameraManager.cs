@@ -40,7 +40,6 @@ namespace CameraCommunicationUtility.Logic
         private CameraItem tryConnectingCamera;
         private static CameraStatus cameraStatus = CameraStatus.None;
         private static object cameraConnectLock = new object();
-        private static bool lockTaken = false;
 
         /// <summary>Constructor.</summary>
         private CameraManager()
@@ -407,10 +406,6 @@ namespace CameraCommunicationUtility.Logic
         {
             bool taken = false;
             System.Threading.Monitor.TryEnter(cameraConnectLock, 0, ref taken);
-            if (taken)
-            {
-                lockTaken = true;
-            }
             return taken;
         }
 
@@ -418,7 +413,6 @@ namespace CameraCommunicationUtility.Logic
         public void releaseCameraConnectLock()
         {
             System.Threading.Monitor.Exit(cameraConnectLock);
-            lockTaken = false;
         }
     }
 }
