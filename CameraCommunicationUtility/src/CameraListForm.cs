@@ -63,12 +63,12 @@ public class CameraListForm : Form
 
 	private void startSearchCameraAndUpdateUI()
 	{
-		string text = FileUtil.readFile(Directory.GetParent(Assembly.GetExecutingAssembly().Location)?.ToString() + "\\supportedDevice.json", Encoding.UTF8);
+		string text = FileUtil.readFile(Directory.GetParent(Assembly.GetExecutingAssembly().Location)?.ToString() + "\\" + Constants.SUPPORTED_DEVICE_JSON, Encoding.UTF8);
 		SupportedDevice supportedDeviceJson = JsonConvert.DeserializeObject<SupportedDevice>(text);
 		CameraManager cameraManager = CameraCommunicationUtility.Logic.CameraManager.GetInstance();
 		// Elapsed runs on a thread-pool thread every 3000 ms, so all control changes below go
 		// through Invoke onto the UI thread.
-		cameraSearchAndUIUpdateTimer = new System.Timers.Timer(3000.0);
+		cameraSearchAndUIUpdateTimer = new System.Timers.Timer(Constants.DISCOVERY_TIMER_INTERVAL);
 		int currentCameraNum = 0;
 		cameraSearchAndUIUpdateTimer.Elapsed += delegate
 		{
@@ -161,7 +161,7 @@ public class CameraListForm : Form
 	{
 		Array.Resize(ref cameraListComponent, cameraListComponent.Length + 1);
 		cameraListComponent[cameraIndex] = new CameraListComponent(cameraInfo);
-		cameraListComponent[cameraIndex].Name = "CameraListComponent" + cameraInfo.uuid;
+		cameraListComponent[cameraIndex].Name = Constants.CAMERA_LIST_COMPONET_NAME + cameraInfo.uuid;
 		// Rows stack below the explanation label: with the label at Y 20 and height 60, and a row
 		// height of 50, index 2 lands at 20 + 60 + 100 = 180.
 		int x = explanationLabel.Location.Y + explanationLabel.Height + cameraIndex * cameraListComponent[cameraIndex].Size.Height;

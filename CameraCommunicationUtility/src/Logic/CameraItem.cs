@@ -37,7 +37,7 @@ namespace CameraCommunicationUtility.Logic
 
             cameraModule.SetConnectInfo(cameraInfo.ipAddress, cameraInfo.port, authenticationId, authenticationPassword);
             uint err = cameraModule.Connect();
-            if (err == 0)
+            if (err == CCAPIErrorInfo.CCAPI_ERR_OK)
             {
                 return true;
             }
@@ -52,7 +52,7 @@ namespace CameraCommunicationUtility.Logic
         public bool disconnectCamera()
         {
             uint err = cameraModule.Disconnect();
-            if (err == 0)
+            if (err == CCAPIErrorInfo.CCAPI_ERR_OK)
             {
                 return true;
             }
@@ -102,8 +102,8 @@ namespace CameraCommunicationUtility.Logic
                             cameraModule.StartLiveviewWebCamMMFShare();
 
                             // init PTZ value
-                            panValue = 0;
-                            tiltValue = 0;
+                            panValue = Constants.PAN_INITIAL_VALUE;
+                            tiltValue = Constants.TILT_INITIAL_VALUE;
                             cameraModule.GetProperty(Constants.PROPERTY_ID_PAN_VALUE, ref panValue);
                             cameraModule.GetProperty(Constants.PROPERTY_ID_TILT_VALUE, ref tiltValue);
 

@@ -50,7 +50,7 @@ namespace CameraCommunicationUtility.Logic
 		private void constructorMain()
 		{
 			string myAppFolder = FileUtil.getMyAppFolder();
-			logFilePath = Path.Combine(myAppFolder, "ccu-log.txt");
+			logFilePath = Path.Combine(myAppFolder, Constants.LOG_FILE_NAME);
 			if (!FileUtil.isExistFile(logFilePath))
 			{
 				FileUtil.createFile(logFilePath);
@@ -62,7 +62,7 @@ namespace CameraCommunicationUtility.Logic
 
 			// Relative path, resolved against the current working directory rather than the app
 			// folder.
-			string levelFilePath = "log-level.txt";
+			string levelFilePath = Constants.LOG_LEVEL_FILE_NAME;
 			if (FileUtil.isExistFile(levelFilePath))
 			{
 				StreamReader reader = new StreamReader(levelFilePath, Encoding.UTF8);

@@ -47,16 +47,16 @@ namespace CameraCommunicationUtility.View
             this.cameraManager = CameraManager.GetInstance();
 
             // PT軸制御用タイマー
-            tiltUpTimer = new System.Timers.Timer(500);
+            tiltUpTimer = new System.Timers.Timer(Constants.PAN_TILT_TIMER_INTERVAL);
             // A hold gives one move from Click and then one more every 500 ms. For example,
             // holding for 1.2 s sends the ticks at 500 ms and 1000 ms, plus one move on release
             // from Click, so three moves in all.
             tiltUpTimer.Elapsed += (sender, e) => cameraManager.controlPtz(CameraPtzCommand.MoveUp);
-            tiltDownTimer = new System.Timers.Timer(500);
+            tiltDownTimer = new System.Timers.Timer(Constants.PAN_TILT_TIMER_INTERVAL);
             tiltDownTimer.Elapsed += (sender, e) => cameraManager.controlPtz(CameraPtzCommand.MoveDown);
-            panLeftTimer = new System.Timers.Timer(500);
+            panLeftTimer = new System.Timers.Timer(Constants.PAN_TILT_TIMER_INTERVAL);
             panLeftTimer.Elapsed += (sender, e) => cameraManager.controlPtz(CameraPtzCommand.MoveLeft);
-            panRightTimer = new System.Timers.Timer(500);
+            panRightTimer = new System.Timers.Timer(Constants.PAN_TILT_TIMER_INTERVAL);
             panRightTimer.Elapsed += (sender, e) => cameraManager.controlPtz(CameraPtzCommand.MoveRight);
         }
 

@@ -303,7 +303,7 @@ namespace CameraCommunicationUtility.View
                 // Connection is only allowed when the camera's targetId matches this fixed id or
                 // this app's own target id in mixed-endian form; any other target needs initial
                 // setup first.
-                String filterUuid = "00000000-0000-0000-0001-FFFFFFFFFFFF";
+                String filterUuid = Constants.DEFAULT_TARGET_ID;
                 String mixSelfUuid = JsonUtil.getMixEndianStr(JsonUtil.getAppTargetId());
 
                 // 接続中カメラがある時は切り替え処理
