@@ -65,7 +65,7 @@ public class CameraListForm : Form
 	{
 		string text = FileUtil.readFile(Directory.GetParent(Assembly.GetExecutingAssembly().Location)?.ToString() + "\\" + Constants.SUPPORTED_DEVICE_JSON, Encoding.UTF8);
 		SupportedDevice supportedDeviceJson = JsonConvert.DeserializeObject<SupportedDevice>(text);
-		CameraManager cameraManager = CameraCommunicationUtility.Logic.CameraManager.GetInstance();
+		CameraManager cameraManager = CameraManager.GetInstance();
 		// Elapsed runs on a thread-pool thread every 3000 ms, so all control changes below go
 		// through Invoke onto the UI thread.
 		cameraSearchAndUIUpdateTimer = new System.Timers.Timer(Constants.DISCOVERY_TIMER_INTERVAL);
@@ -81,8 +81,8 @@ public class CameraListForm : Form
 			else
 			{
 				isDiscovering = true;
-				CameraCommunicationUtility.Logic.CameraInfo[] discoverCameraInfos = cameraManager.discoverCameras(supportedDeviceJson);
-				int num = discoverCameraInfos.Length;
+				CameraInfo[] discoverCameraInfos = cameraManager.discoverCameras(supportedDeviceJson);
+				int discoveredCameraCount = discoverCameraInfos.Length;
 				int cameraIndex = 0;
 				// A connect in progress leaves the list untouched; the flag is cleared so the next
 				// tick can scan again.
@@ -109,23 +109,19 @@ public class CameraListForm : Form
 						cameraListComponent = new CameraListComponent[0];
 						// The connecting camera always takes slot 0, and the loop below skips the
 						// discovered entry with the same uuid so it is not listed twice.
-						CameraCommunicationUtility.Logic.CameraItem currentConnectingCamera = cameraManager.getCurrentConnectingCamera();
+						CameraItem currentConnectingCamera = cameraManager.getCurrentConnectingCamera();
 						if (currentConnectingCamera != null)
 						{
-							int num2 = cameraIndex;
-							cameraIndex = num2 + 1;
-							addCameraComponet(currentConnectingCamera.cameraInfo, num2, isConnectingCamera: true);
+							addCameraComponet(currentConnectingCamera.cameraInfo, cameraIndex++, isConnectingCamera: true);
 						}
-						for (int j = 0; j < num; j++)
+						for (int j = 0; j < discoveredCameraCount; j++)
 						{
 							if (currentConnectingCamera == null || !(currentConnectingCamera.cameraInfo.uuid == discoverCameraInfos[j].uuid))
 							{
-								int num2 = cameraIndex;
-								cameraIndex = num2 + 1;
-								addCameraComponet(discoverCameraInfos[j], num2, isConnectingCamera: false);
+								addCameraComponet(discoverCameraInfos[j], cameraIndex++, isConnectingCamera: false);
 							}
 						}
-						if (currentConnectingCamera != null || num >= 1)
+						if (currentConnectingCamera != null || discoveredCameraCount >= 1)
 						{
 							explanationLabel.Text = StringManager.getString(Resources.CameraList_CameraDiscoverdExplanation);
 						}
@@ -135,7 +131,7 @@ public class CameraListForm : Form
 						}
 						// The form is only brought forward when cameras are found and none is
 						// connecting; otherwise it stays as it is.
-						if (currentConnectingCamera == null && num >= 1)
+						if (currentConnectingCamera == null && discoveredCameraCount >= 1)
 						{
 							base.Opacity = 100.0;
 							Show();
@@ -157,7 +153,7 @@ public class CameraListForm : Form
 	/// Grows the array by one per call, so cameraIndex must equal the current length before the
 	/// call or the slot write goes out of range.
 	/// </summary>
-	private void addCameraComponet(CameraCommunicationUtility.Logic.CameraInfo cameraInfo, int cameraIndex, bool isConnectingCamera)
+	private void addCameraComponet(CameraInfo cameraInfo, int cameraIndex, bool isConnectingCamera)
 	{
 		Array.Resize(ref cameraListComponent, cameraListComponent.Length + 1);
 		cameraListComponent[cameraIndex] = new CameraListComponent(cameraInfo);

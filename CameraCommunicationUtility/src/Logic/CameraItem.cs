@@ -74,7 +74,7 @@ namespace CameraCommunicationUtility.Logic
                 cameraManager.callbackChangeBatteryLevel(cameraInfo.uuid, batteryLevel);
             }
 
-            return (uint)0;
+            return 0;
         }
 
         /// <summary>Handler for state change notification.</summary>
@@ -155,7 +155,7 @@ namespace CameraCommunicationUtility.Logic
             {
                 cameraManager.callbackCameraDisconnection(cameraInfo.uuid);
             }
-            return (uint)0;
+            return 0;
         }
 
         /// <summary>Stop the live view.</summary>

@@ -165,8 +165,7 @@ namespace CameraCommunicationUtility.Logic
         public bool connectCamera(CameraInfo cameraInfo, string authenticationId, string authenticationPassword)
         {
             tryConnectingCamera = new CameraItem(cameraInfo);
-            bool err = tryConnectingCamera.connectCamera(authenticationId, authenticationPassword);
-            return err;
+            return tryConnectingCamera.connectCamera(authenticationId, authenticationPassword);
         }
 
         /// <summary>Judgment whether it is successfully connected.</summary>
@@ -187,14 +186,14 @@ namespace CameraCommunicationUtility.Logic
         /// <returns>Disconnect result.</returns>
         public bool disconnectCamera(string cameraUuid)
         {
-            bool err;
+            bool result;
 
-            err = currentConnectingCamera.disconnectCamera();
-            if (!err)
+            result = currentConnectingCamera.disconnectCamera();
+            if (!result)
             {
                 showMessageBoxEvent(cameraUuid, StringManager.getString(Properties.Resources.MessageBox_8_DisconnectError), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
-            return err;
+            return result;
         }
 
         /// <summary>Judgment whether it is successfully disconnected.</summary>

@@ -75,7 +75,6 @@ namespace CameraCommunicationUtility.Logic
 
             try
             {
-                SymmetricAlgorithm symmetricAlgorithm = null;
                 AesManaged aesManaged = new AesManaged();
                 aesManaged.KeySize = Constants.AES_KEY_SIZE;
                 aesManaged.BlockSize = Constants.AES_BLOCK_SIZE;
@@ -87,8 +86,7 @@ namespace CameraCommunicationUtility.Logic
                 byte[] iv = new byte[aesManaged.IV.Length];
                 inputFile.Read(iv, 0, iv.Length);
                 aesManaged.IV = iv;
-                symmetricAlgorithm = aesManaged;
-                decrypt = symmetricAlgorithm.CreateDecryptor();
+                decrypt = aesManaged.CreateDecryptor();
                 outputFile = new FileStream(outputFilePath, FileMode.Create, FileAccess.Write);
                 cryptoStream = new CryptoStream(outputFile, decrypt, CryptoStreamMode.Write);
 
