@@ -116,7 +116,7 @@ public class CameraListForm : Form
 						}
 						for (int j = 0; j < discoveredCameraCount; j++)
 						{
-							if (currentConnectingCamera == null || !(currentConnectingCamera.cameraInfo.uuid == discoverCameraInfos[j].uuid))
+							if (currentConnectingCamera == null || currentConnectingCamera.cameraInfo.uuid != discoverCameraInfos[j].uuid)
 							{
 								addCameraComponet(discoverCameraInfos[j], cameraIndex++, isConnectingCamera: false);
 							}

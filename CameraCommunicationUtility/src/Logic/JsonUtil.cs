@@ -251,7 +251,7 @@ namespace CameraCommunicationUtility.Logic
             // Set as the default value if the default value is empty or numm
             if (tracking == "" || tracking == null)
             {
-                tracking = Constants.AUTO_SHOOTING_ON;
+                tracking = Constants.AUTO_TRACKING_ON;
             }
 
             return tracking;
